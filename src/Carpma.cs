@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Carpma : MonoBehaviour
+{
+    private void OnTriggerEnter(Collider other)
+    {
+        print(other.gameObject.name);
+    }
+}

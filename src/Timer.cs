@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Timer : MonoBehaviour
+{
+    float timer;
+    // Update is called once per frame
+    void FixedUpdate()
+    {
+        timer = timer + 1 * Time.fixedDeltaTime;
+        print(timer);
+    }
+}
