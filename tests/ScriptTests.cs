@@ -45,6 +45,7 @@ public class ScriptTests
     [Fact] public void TransfomKonusu() => Prints("True (1.00, 0.00, -1.00) (0.00, 0.00, -1.00)", "TransfomKonusu", "2");
     [Fact] public void Intensity() => Prints("light True 7\n", "Intensity", "1");
     [Fact] public void FindWithTag() => Assert.Matches("\nOzel1 True .* light True 0\nOzel2 False .*\nKapsul False ", Run("FindWithTag", "1"));
+    // 11 frames: the first physics step comes before Update sets the velocity.
     [Fact] public void RigitB() => Prints("Body True (0.00, 1.00, 0.00)", "RigitB", "11");
     [Fact] public void BoxCol() => Prints("(0.50, 0.50, 0.50)\n(-0.50, -0.50, -0.50)\n0.5\n", "BoxCol", "1");
     [Fact] public void Laser() => Prints("Target (UnityEngine.GameObject)\nLaser", "Laser", "1");
