@@ -6,7 +6,7 @@ public class Timer : MonoBehaviour
     // Update is called once per frame
     void FixedUpdate()
     {
-        timer = timer + 1 * Time.fixedDeltaTime;
+        timer = timer + Time.fixedDeltaTime;
         print(timer);
     }
 }
